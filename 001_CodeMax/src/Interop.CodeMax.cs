@@ -8,6 +8,54 @@ namespace CodeMax
 {
 
 	/// <summary>
+	/// The editor control itself; every event hands the editor that raised it in as Control.
+	/// </summary>
+	public interface CodeMax
+	{
+	}
+
+	/// <summary>
+	/// The control's command and error codes, passed on as the control sends them.
+	/// </summary>
+	public enum cmCommand
+	{
+	}
+
+	public enum cmCommandErr
+	{
+	}
+
+	public enum cmLangStyle
+	{
+		cmStyleSyntax
+	}
+
+	public enum cmLineNumStyle
+	{
+		cmDecimal
+	}
+
+	/// <summary>
+	/// A language's keywords, one a line, and how the editor colours them.
+	/// </summary>
+	public interface Language
+	{
+		bool CaseSensitive { get; set; }
+		string Keywords { get; set; }
+		string TerminatorChar { get; set; }
+		cmLangStyle Style { get; set; }
+	}
+
+	/// <summary>
+	/// Settings shared by every editor of the process, among them the languages registered by name.
+	/// </summary>
+	public interface IGlobals
+	{
+		void UnregisterAllLanguages();
+		void RegisterLanguage(string Name, Language Lang);
+	}
+
+	/// <summary>
 	/// COM dispatch event interface for the editor control; events arrive through IDispatch::Invoke
 	/// by DispId, so each DispId must match the type library exactly, while method order and names
 	/// do not matter for dispatch.
