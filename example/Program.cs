@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Example
+{
+	/// <summary>
+	/// Shows the SQL file named on the command line, or a few lines of its own, in a CodeMaxCtl.
+	/// </summary>
+	static class Program
+	{
+		[STAThread]
+		static void Main(string[] args)
+		{
+			CodeMaxCtl.CodeMaxCtl editor = new CodeMaxCtl.CodeMaxCtl();
+			editor.Dock = DockStyle.Fill;
+			editor.text = args.Length > 0 ? File.ReadAllText(args[0])
+				: "SELECT name, COUNT(*) AS total\nFROM orders\nWHERE total > 10\nGROUP BY name\nORDER BY total DESC;";
+			Form form = new Form();
+			form.Text = "CodeMaxCtl";
+			form.Controls.Add(editor);
+			Application.Run(form);
+		}
+	}
+}
