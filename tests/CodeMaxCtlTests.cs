@@ -99,5 +99,40 @@ namespace CodeMaxCtl.Tests
 			ctl.text = "SELECT b";
 			Assert.True(ctl.Modified);
 		}
+
+		[Fact]
+		public void ChangeReachesAConnectedSinkUntilItIsDisconnected()
+		{
+			CodeMax.ICodeMaxEvents_EventProvider provider = new CodeMax.ICodeMaxEvents_EventProvider(ctl.axCodeMax1);
+			CodeMax.ICodeMaxEvents_SinkHelper sink = provider.Advise();
+			CodeMax.CodeMax control = null;
+			int changes = 0;
+			sink.m_ChangeDelegate = editor => { control = editor; changes++; };
+			ctl.text = "SELECT 1";
+			Assert.Same(ctl.axCodeMax1, control);
+			Assert.Equal(1, changes);
+
+			provider.Unadvise(sink);
+			ctl.text = "SELECT 2";
+			Assert.Equal(1, changes);
+		}
+
+		[Fact]
+		public void KeyDownAnswersFalseWithoutAHandlerAndTheHandlersAnswerWithOne()
+		{
+			ctl.text = "SELECT a";
+			CodeMax.ICodeMaxEvents_SinkHelper sink = new CodeMax.ICodeMaxEvents_EventProvider(ctl.axCodeMax1).Advise();
+			Press(ctl.axCodeMax1, Keys.Control | Keys.F2);
+			Array bookmarks;
+			ctl.GetAllBookmarks(out bookmarks);
+			Assert.Equal(new[] { 0 }, bookmarks);
+
+			int shift = 0;
+			sink.m_KeyDownDelegate = (editor, keyCode, shiftState) => { shift = shiftState; return true; };
+			Press(ctl.axCodeMax1, Keys.Control | Keys.F2);
+			ctl.GetAllBookmarks(out bookmarks);
+			Assert.Equal(new[] { 0 }, bookmarks);
+			Assert.Equal(2, shift);
+		}
 	}
 }
