@@ -78,7 +78,7 @@ namespace CodeMax
 		/// </summary>
 		public int m_dwCookie;
 		
-		public bool FindWrapped(CodeMax CodeMax, cmCommand Cmd, bool Verify)
+		public bool FindWrapped(CodeMax CodeMax, cmCommand lCmd, bool bForward)
 		{
 			// The field is read twice, once in the check and once in the call. If another thread
 			// clears it in between, the call throws a NullReferenceException, so clear these
@@ -87,7 +87,7 @@ namespace CodeMax
 			{
 				// With a multicast delegate, only the last handler's return value is passed back
 				// to the editor.
-				return this.m_FindWrappedDelegate(CodeMax, Cmd, Verify);
+				return this.m_FindWrappedDelegate(CodeMax, lCmd, bForward);
 			}
 			else
 			{
@@ -113,11 +113,11 @@ namespace CodeMax
 		/// X and Y are passed through unchanged, and Shift and Button go through as raw ints. Any
 		/// meaning given to them is left to the handler.
 		/// </summary>
-		public bool MouseUp(CodeMax CodeMax, int X, int Y, int Shift, int Button)
+		public bool MouseUp(CodeMax CodeMax, int Button, int Shift, int X, int Y)
 		{
 			if ((this.m_MouseUpDelegate != null))
 			{
-				return this.m_MouseUpDelegate(CodeMax, X, Y, Shift, Button);
+				return this.m_MouseUpDelegate(CodeMax, Button, Shift, X, Y);
 			}
 			else
 			{
@@ -125,11 +125,11 @@ namespace CodeMax
 			}
 		}
 		
-		public bool MouseMove(CodeMax CodeMax, int X, int Y, int Shift, int Button)
+		public bool MouseMove(CodeMax CodeMax, int Button, int Shift, int X, int Y)
 		{
 			if ((this.m_MouseMoveDelegate != null))
 			{
-				return this.m_MouseMoveDelegate(CodeMax, X, Y, Shift, Button);
+				return this.m_MouseMoveDelegate(CodeMax, Button, Shift, X, Y);
 			}
 			else
 			{
@@ -137,11 +137,11 @@ namespace CodeMax
 			}
 		}
 		
-		public bool MouseDown(CodeMax CodeMax, int X, int Y, int Shift, int Button)
+		public bool MouseDown(CodeMax CodeMax, int Button, int Shift, int X, int Y)
 		{
 			if ((this.m_MouseDownDelegate != null))
 			{
-				return this.m_MouseDownDelegate(CodeMax, X, Y, Shift, Button);
+				return this.m_MouseDownDelegate(CodeMax, Button, Shift, X, Y);
 			}
 			else
 			{
@@ -189,24 +189,24 @@ namespace CodeMax
 			}
 		}
 		
-		public void RegisteredCmd(CodeMax CodeMax, cmCommand Cmd)
+		public void RegisteredCmd(CodeMax CodeMax, cmCommand lCmd)
 		{
 			if ((this.m_RegisteredCmdDelegate != null))
 			{
-				this.m_RegisteredCmdDelegate(CodeMax, Cmd);
+				this.m_RegisteredCmdDelegate(CodeMax, lCmd);
 				return;
 			}
 		}
 		
 		/// <summary>
-		/// Err is passed through as received. The handler's result, or false when none is attached,
-		/// goes back to the editor as the answer for the failed command.
+		/// lErrCode is passed through as received. The handler's result, or false when none is
+		/// attached, goes back to the editor as the answer for the failed command.
 		/// </summary>
-		public bool CmdFailure(CodeMax CodeMax, cmCommand Cmd, cmCommandErr Err)
+		public bool CmdFailure(CodeMax CodeMax, cmCommand lCmd, cmCommandErr lErrCode)
 		{
 			if ((this.m_CmdFailureDelegate != null))
 			{
-				return this.m_CmdFailureDelegate(CodeMax, Cmd, Err);
+				return this.m_CmdFailureDelegate(CodeMax, lCmd, lErrCode);
 			}
 			else
 			{
@@ -215,13 +215,13 @@ namespace CodeMax
 		}
 		
 		/// <summary>
-		/// LineIndex and Count are forwarded unchecked, so a zero Count still reaches the handler.
+		/// lLine and lItemData are forwarded unchecked, whatever their values.
 		/// </summary>
-		public void DeleteLine(CodeMax CodeMax, int LineIndex, int Count)
+		public void DeleteLine(CodeMax CodeMax, int lLine, int lItemData)
 		{
 			if ((this.m_DeleteLineDelegate != null))
 			{
-				this.m_DeleteLineDelegate(CodeMax, LineIndex, Count);
+				this.m_DeleteLineDelegate(CodeMax, lLine, lItemData);
 				return;
 			}
 		}
