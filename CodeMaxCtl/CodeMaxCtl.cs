@@ -148,9 +148,9 @@ namespace CodeMaxCtl
 		/// <summary>
 		/// The bookmark array comes straight from the editor through the out parameter.
 		/// </summary>
-		public void GetAllBookmarks(out Array sss)
+		public void GetAllBookmarks(out Array bookmarks)
 		{
-			this.axCodeMax1.GetAllBookmarks(out sss);
+			this.axCodeMax1.GetAllBookmarks(out bookmarks);
 		}
 
         public int HighlightedLine
